@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Blende : MonoBehaviour
+{
+    public void Aus()
+    {
+        this.gameObject.SetActive(false);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class deactivateMe : MonoBehaviour
+{
+    public void DeactivateMe()
+    {
+        this.gameObject.SetActive(false);
+    }
+}

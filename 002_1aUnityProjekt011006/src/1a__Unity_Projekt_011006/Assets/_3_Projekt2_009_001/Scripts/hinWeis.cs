@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class hinWeis : MonoBehaviour
+{
+    public void StartTheRing()
+    {
+        this.gameObject.transform.parent.gameObject.GetComponent<RingBew>().StartTheRing();
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class RingHinten : MonoBehaviour
+{
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}
