@@ -1,0 +1,2 @@
+using UnityEngine;
+public static class TeesyTonesStart { public static void Main(string[] args) { } }
