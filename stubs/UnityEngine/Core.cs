@@ -44,7 +44,7 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             active = value;
-            if (value) Engine.Wake(this);
+            if (value && !Engine.building) Engine.Wake(this);
         }
 
         public T GetComponent<T>()

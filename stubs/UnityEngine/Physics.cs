@@ -145,16 +145,16 @@ namespace UnityEngine
                     if (b != a && body[b] != body[a] && (body[b] == null || a.id < b.id) && !ignored.Contains(Pair(a, b))
                         && Overlap(a.bounds, b.bounds, out _, out _))
                         now.Add(Pair(a, b));
-            foreach (var p in now) Report(p, contacts.Contains(p) ? "Stay" : "Enter");
-            foreach (var p in contacts) if (!now.Contains(p) && p.Item1 && p.Item2) Report(p, "Exit");
-            contacts = now;
 
             var still = live.Where(c => !c.isTrigger && body[c] == null).ToList();
             foreach (var a in live.Where(c => !c.isTrigger && body[c] != null))
                 foreach (var s in still)
-                    if (a.enabled && s.enabled && s.go.activeInHierarchy && !ignored.Contains(Pair(a, s))
-                        && Overlap(a.bounds, s.bounds, out float dx, out float dy))
+                    if (!ignored.Contains(Pair(a, s)) && Overlap(a.bounds, s.bounds, out float dx, out float dy))
                         PushOut(body[a], a.bounds, s, dx, dy, dt);
+
+            foreach (var p in now) Report(p, contacts.Contains(p) ? "Stay" : "Enter");
+            foreach (var p in contacts) if (!now.Contains(p) && p.Item1 && p.Item2) Report(p, "Exit");
+            contacts = now;
         }
 
         static void PushOut(Rigidbody2D b, Bounds a, Collider2D s, float dx, float dy, float dt)

@@ -41,7 +41,7 @@ public class ButtonsLvl4 : MonoBehaviour
         GameDes.remixOn = false;
         gameDes.NormalerTrack();
         GameDes.punkteImGame = 0;
-        SceneManager.LoadScene("01 Level 01 SCHULHOF");
+        SceneManager.LoadScene("03 Lvl1 Schulhof");
     }
 
     public void RemixModus()
