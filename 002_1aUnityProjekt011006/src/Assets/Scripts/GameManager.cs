@@ -46,12 +46,12 @@ public class GameManager : MonoBehaviour {
 
 		if (richTung == true)
 		{
-			toniTones.transform.Translate(Vector2.right * Time.deltaTime * speed);
+			toniTones.transform.Translate(Vector2.right * Time.deltaTime * speed, Space.World);
 		}
 
 		else
 		{
-			toniTones.transform.Translate(Vector2.left * Time.deltaTime * speed);
+			toniTones.transform.Translate(Vector2.left * Time.deltaTime * speed, Space.World);
 		}
 
 		if (jumpOn == true)
