@@ -97,7 +97,7 @@ public class GameFlowTests
         Assert.Equal(new[] { "levelOn" }, loading.levelStart.triggers);
         Assert.Equal(0, loading.loadText.color.a);
 
-        Game.Do("click Buttons BeginneDasSpiel", "wait 0.1");
+        Assert.DoesNotContain("Error", Game.Output(() => Game.Do("click Buttons BeginneDasSpiel")));
         Assert.Equal("03 Lvl1 Schulhof", Game.Scene);
         Game.Begin("06 Lvl4 Wueste");
         Game.Do("click Buttons ReplayButton");
