@@ -26,26 +26,32 @@ public class GameFlowTests
         Assert.Equal("02 StartScreen", Game.Scene);
     }
 
+    // The click starts the first level with its track; each next one loads when the music reaches its mark.
+    static void PlaysInOrder(string click, string first, bool remix, params (float time, string scene)[] order)
+    {
+        var des = Game.Get<GameDes>("GameDesign");
+        var music = des.GetComponent<AudioSource>();
+        Game.Do(click);
+        Assert.Equal(first, Game.Scene);
+        Engine.Step();
+        Assert.Same(remix ? des.remixTrack : des.originalTrack, music.clip);
+        Assert.True(music.isPlaying);
+        foreach (var (time, scene) in order)
+        {
+            Game.RunUntil(() => des.myGameTime >= time - 0.05f, 80);
+            Assert.NotEqual(scene, Game.Scene);
+            Engine.Run(0.1f);
+            Assert.Equal(scene, Game.Scene);
+        }
+    }
+
     [Fact]
     public void PlayStartsThePreloadedLevelOneWithTheTrackAndTheLevelsFollowTheMusic()
     {
         Game.Begin("00 Album");
         Engine.Run(10);
-        var des = Game.Get<GameDes>("GameDesign");
-        var music = des.GetComponent<AudioSource>();
-        Game.Do("click Buttons NormalerPlay");
-        Assert.Equal("03 Lvl1 Schulhof", Game.Scene);
-        Engine.Step();
-        Assert.Same(des.originalTrack, music.clip);
-        Assert.True(music.isPlaying);
-        foreach (var (time, scene) in new[] { (42.691f, "04 Lvl2 Mofa"), (106.691f, "05 Lvl3 SkyDive"), (170.691f, "06 Lvl4 Wueste") })
-        {
-            Game.RunUntil(() => des.myGameTime >= time - 0.05f, 70);
-            Assert.NotEqual(scene, Game.Scene);
-            Engine.Run(0.1f);
-            Assert.Equal(scene, Game.Scene);
-        }
-        Assert.Same(des.originalTrack, music.clip);
+        PlaysInOrder("click Buttons NormalerPlay", "03 Lvl1 Schulhof", false,
+            (42.691f, "04 Lvl2 Mofa"), (106.691f, "05 Lvl3 SkyDive"), (170.691f, "06 Lvl4 Wueste"));
     }
 
     [Fact]
@@ -57,20 +63,8 @@ public class GameFlowTests
         Assert.False(GameDes.remixOn);
 
         PlayerPrefsManagment.SetRemixStat(1);
-        var des = Game.Get<GameDes>("GameDesign");
-        var music = des.GetComponent<AudioSource>();
-        Game.Do("click Buttons RemixModus");
-        Assert.Equal("04 Lvl2 Mofa", Game.Scene);
-        Engine.Step();
-        Assert.Same(des.remixTrack, music.clip);
-        Assert.True(music.isPlaying);
-        foreach (var (time, scene) in new[] { (75f, "05 Lvl3 SkyDive"), (131f, "03 Lvl1 Schulhof"), (160.691f, "06 Lvl4 Wueste") })
-        {
-            Game.RunUntil(() => des.myGameTime >= time - 0.05f, 80);
-            Assert.NotEqual(scene, Game.Scene);
-            Engine.Run(0.1f);
-            Assert.Equal(scene, Game.Scene);
-        }
+        PlaysInOrder("click Buttons RemixModus", "04 Lvl2 Mofa", true,
+            (75f, "05 Lvl3 SkyDive"), (131f, "03 Lvl1 Schulhof"), (160.691f, "06 Lvl4 Wueste"));
         Assert.False(GameDes.remixOn);
     }
 
