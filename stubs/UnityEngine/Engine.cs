@@ -183,19 +183,10 @@ namespace UnityEngine
             foreach (var child in g.transform.children) Remove(child.gameObject);
         }
 
+        // Destroys a GameObject and its children; the scripts destroy no single component.
         static void Kill(Object o)
         {
-            if (!o) return;
-            if (o is Component c)
-            {
-                c.destroyed = true;
-                c.go.components.Remove(c);
-                behaviours.Remove(c as MonoBehaviour);
-                colliders.Remove(c as Collider2D);
-                bodies.Remove(c as Rigidbody2D);
-                return;
-            }
-            var g = (GameObject)o;
+            if (o is not GameObject g || !g) return;
             g.transform.Attach(null);
             Remove(g);
             MarkDestroyed(g);

@@ -70,11 +70,7 @@ namespace UnityEngine
         static readonly HashSet<(Collider2D, Collider2D)> ignored = new();
         static HashSet<(Collider2D, Collider2D)> contacts = new();
 
-        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2, bool ignore = true)
-        {
-            if (ignore) ignored.Add(Pair(collider1, collider2));
-            else ignored.Remove(Pair(collider1, collider2));
-        }
+        public static void IgnoreCollision(Collider2D collider1, Collider2D collider2) => ignored.Add(Pair(collider1, collider2));
 
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance = float.PositiveInfinity)
         {
