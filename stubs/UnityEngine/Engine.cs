@@ -69,7 +69,7 @@ namespace UnityEngine
             RunRoutines();
             Physics2D.Step();
             foreach (var d in doomed.ToArray())
-                if (Time.time >= d.due - 1e-4) { doomed.Remove(d); Kill(d.obj); }
+                if (Due(d.due)) { doomed.Remove(d); Kill(d.obj); }
             Input.down.Clear(); Input.up.Clear();
             if (pending != null)
             {
@@ -255,6 +255,9 @@ namespace UnityEngine
 
         static bool Active(MonoBehaviour mb) => mb && mb.go.activeInHierarchy;
 
+        // Game time has reached t, give or take the float steps that summed it.
+        static bool Due(double t) => Time.time >= t - 1e-4;
+
         // ---- messages, Invoke, coroutines ----
 
         internal static bool Send(GameObject g, string method, object arg)
@@ -295,7 +298,7 @@ namespace UnityEngine
         {
             foreach (var i in invokes.ToArray())
             {
-                while (i.owner && Time.time >= i.due - 1e-4)
+                while (i.owner && Due(i.due))
                 {
                     Call(i.owner, i.method, null);
                     if (i.repeat <= 0) { invokes.Remove(i); break; }
@@ -326,7 +329,7 @@ namespace UnityEngine
             foreach (var r in routines.ToArray())
             {
                 if (!Active(r.owner)) r.done = true;
-                else if (frame > r.frame && Time.time >= r.until - 1e-4) Advance(r);
+                else if (frame > r.frame && Due(r.until)) Advance(r);
             }
             routines.RemoveAll(r => r.done);
         }
