@@ -17,6 +17,18 @@ static class Game
     }
 
     public static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
+    public static GameObject At(GameObject prefab, Vector3 position) => UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
+
+    // Space lifts him, and a second press while he rises does not lift him again.
+    public static void JumpsOnceFromTheGround(Rigidbody2D body)
+    {
+        Do("press Space");
+        float rising = body.velocity.y;
+        Xunit.Assert.True(rising > 8);
+        Do("press Space");
+        Xunit.Assert.True(body.velocity.y < rising);
+    }
+
     public static string Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 
     public static void Do(params string[] commands)

@@ -30,11 +30,7 @@ public class Level1Tests
         Engine.Run(2);
         Assert.Equal(3.26f, toni.transform.position.x, 2);
         Assert.Equal(3, toni.transform.position.y, 2);
-        Game.Do("press Space");
-        float rising = body.velocity.y;
-        Assert.True(rising > 8);
-        Game.Do("press Space");
-        Assert.True(body.velocity.y < rising);
+        Game.JumpsOnceFromTheGround(body);
         Engine.Run(1.5f);
         Assert.Equal(5.7f, toni.transform.position.y, 2);
         Assert.Equal(0, body.velocity.y);

@@ -10,8 +10,6 @@ public class Level2Tests
         return (Game.Get<GameManager2>("GameManager"), GameObject.Find("Toni"));
     }
 
-    static GameObject At(GameObject prefab, Vector3 position) => Object.Instantiate(prefab, position, Quaternion.identity);
-
     [Fact]
     public void CoinsPayByFuelLevelACanSpeedsUpAndToniRidesAndTurns()
     {
@@ -20,13 +18,13 @@ public class Level2Tests
         {
             GameManager2.kanisterWertigkeit = level;
             int before = GameDes.punkteImGame;
-            var coin = At(manager.MunzePrefab, toni.transform.position).GetComponent<CoinLvl2>();
+            var coin = Game.At(manager.MunzePrefab, toni.transform.position).GetComponent<CoinLvl2>();
             Engine.Step();
             Assert.Equal(before + points, GameDes.punkteImGame);
             Assert.True(coin.exploSion.activeSelf);
         }
         GameManager2.kanisterWertigkeit = 1;
-        At(manager.KanisterPrefab, toni.transform.position);
+        Game.At(manager.KanisterPrefab, toni.transform.position);
         Engine.Step();
         Assert.Equal(8.25f, GameManager2.gameSpeed);
         Assert.Equal(2, GameManager2.kanisterWertigkeit);
@@ -52,14 +50,14 @@ public class Level2Tests
     {
         var (manager, toni) = Start();
         GameManager2.kanisterWertigkeit = 4;
-        var bus = At(manager.BusPrefab, toni.transform.position + new Vector3(1.7f, 0));
+        var bus = Game.At(manager.BusPrefab, toni.transform.position + new Vector3(1.7f, 0));
         Engine.Step();
         Assert.True(GameManager2.leftOn);
         Assert.Equal(3, GameManager2.gameSpeed);
         Assert.Equal(1, GameManager2.kanisterWertigkeit);
         Object.Destroy(bus);
 
-        bus = At(manager.BusPrefab, toni.transform.position + new Vector3(0, 2.6f));
+        bus = Game.At(manager.BusPrefab, toni.transform.position + new Vector3(0, 2.6f));
         string log = Game.Output(() => Engine.Run(0.06f));
         Assert.Contains("Heck", log);
         Assert.Equal(1, GameManager2.gameSpeed);

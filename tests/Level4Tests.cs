@@ -4,8 +4,6 @@ using Xunit;
 
 public class Level4Tests
 {
-    static GameObject At(GameObject prefab, Vector3 position) => Object.Instantiate(prefab, position, Quaternion.identity);
-
     [Fact]
     public void CoinsPayHurdlesAndArchesCostUnlessHeDucksObstaclesComeAndTheWorldSlows()
     {
@@ -22,28 +20,25 @@ public class Level4Tests
         Engine.Step();
         Assert.Equal(150, GameDes.punkteImGame);
         Assert.False(coin);
-        At(spawner.Kamel, toni.transform.position);
+        Game.At(spawner.Kamel, toni.transform.position);
         Engine.Step();
         Assert.Equal(125, GameDes.punkteImGame);
         Assert.True(toni.gotHitObj.activeSelf && toni.loseAnim.activeSelf);
-        At(spawner.Felsbogen, Feet());
+        Game.At(spawner.Felsbogen, Feet());
         Engine.Step();
         Assert.Equal(100, GameDes.punkteImGame);
         Game.Do("hold Return");
-        At(spawner.Felsbogen, Feet());
+        Game.At(spawner.Felsbogen, Feet());
         Engine.Run(0.2f);
         Game.Do("release Return");
         Assert.Equal(100, GameDes.punkteImGame);
         GameDes.punkteImGame = 10;
-        At(spawner.Felsbogen, Feet());
+        Game.At(spawner.Felsbogen, Feet());
         Engine.Run(0.04f);
         Assert.Equal(0, GameDes.punkteImGame);
 
-        Game.Do("press Space");
-        float rising = body.velocity.y;
-        Assert.True(rising > 8 && !toni.jumpOn);
-        Game.Do("press Space");
-        Assert.True(body.velocity.y < rising);
+        Game.JumpsOnceFromTheGround(body);
+        Assert.False(toni.jumpOn);
         Game.RunUntil(() => toni.jumpOn && toni.bodenKontakt, 2);
         Assert.True(toni.jumpOn && toni.bodenKontakt);
 
