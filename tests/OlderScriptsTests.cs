@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -19,6 +20,7 @@ public class OlderScriptsTests
         Assert.True(toni.walkLeft);
 
         var platforms = toni.plattFormCon.transform;
+        Assert.Contains(Enumerable.Range(0, platforms.childCount), i => platforms.GetChild(i).childCount == 1);
         var platform = platforms.GetChild(0).gameObject;
         Assert.Equal(5, platform.transform.position.y);
         toni.transform.position = platform.transform.position + new Vector3(0, 0.71f);

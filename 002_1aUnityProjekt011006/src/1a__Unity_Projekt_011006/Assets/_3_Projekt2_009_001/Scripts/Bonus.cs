@@ -13,7 +13,7 @@ public class Bonus : MonoBehaviour
     void Start()
     {
         mySpriteRend = GetComponent<SpriteRenderer>();
-        int Zufall = Random.Range(1, 4);
+        int Zufall = Random.Range(1, 5);
         switch (Zufall)
         {
             case 1:
