@@ -160,6 +160,7 @@ public class ToniSpringt : MonoBehaviour
     }
     bool Grounded()
     {
+       Physics2D.queriesStartInColliders = false;
        return Physics2D.Raycast(transform.position, Vector2.down, GetComponent<BoxCollider2D>().bounds.extents.y + 0.1f);
     }
     void RichtungsWechsel()

@@ -67,6 +67,7 @@ namespace UnityEngine
     public static class Physics2D
     {
         public static Vector2 gravity = new(0, -9.81f);
+        public static bool queriesStartInColliders = true;
         static readonly HashSet<(Collider2D, Collider2D)> ignored = new();
         static HashSet<(Collider2D, Collider2D)> contacts = new();
 
@@ -80,7 +81,7 @@ namespace UnityEngine
             foreach (var c in Live())
             {
                 Bounds b = c.bounds;
-                if (c.isTrigger || Inside(origin.x, b.min.x, b.max.x) && Inside(origin.y, b.min.y, b.max.y)) continue;
+                if (c.isTrigger || !queriesStartInColliders && Inside(origin.x, b.min.x, b.max.x) && Inside(origin.y, b.min.y, b.max.y)) continue;
                 float t0 = 0, t1 = distance;
                 if (Slab(origin.x, d.x, b.min.x, b.max.x, ref t0, ref t1) && Slab(origin.y, d.y, b.min.y, b.max.y, ref t0, ref t1)
                     && (hit.collider == null || t0 < hit.distance))
@@ -121,6 +122,7 @@ namespace UnityEngine
         {
             ignored.Clear();
             contacts.Clear();
+            queriesStartInColliders = true;
         }
 
         internal static void Step()
