@@ -41,6 +41,26 @@ public class Level1Tests
     }
 
     [Fact]
+    public void AHeldJumpKeyOrButtonRisesHigherThanATap()
+    {
+        var toni = Start();
+        var body = toni.GetComponent<Rigidbody2D>();
+        Engine.Run(2);
+        float Peak(string input)
+        {
+            toni.transform.position = new Vector3(3.26f, 3);
+            Engine.Step();
+            Game.Do(input);
+            Game.RunUntil(() => body.velocity.y <= 0, 2);
+            return toni.transform.position.y;
+        }
+        float tapped = Peak("press Space");
+        Assert.True(Peak("hold Space") > tapped + 2);
+        Game.Do("release Space");
+        Assert.True(Peak("click Toni OnPointerDown") > tapped + 2);
+    }
+
+    [Fact]
     public void RowsHaveCoinsByHeightShadowsOnlyUnderABranchOrSlingshotAndAlwaysABranch()
     {
         var toni = Start();

@@ -129,7 +129,7 @@ public class ToniSpringt : MonoBehaviour
         if (rb.velocity.y < 0)
         {
             rb.velocity += (new Vector2(richtung/2, 1) * Physics2D.gravity.y * (fallMultiplier - 1) * Time.deltaTime);
-        }else if((rb.velocity.y > 0 && !Input.GetButton("Jump")) || rb.velocity.y > 0 && !jumpBtnOn)
+        }else if(rb.velocity.y > 0 && !Input.GetButton("Jump") && !jumpBtnOn)
         {
             rb.velocity += Vector2.up * Physics2D.gravity.y * (lowJumpMultiplier - 1) * Time.deltaTime;
         }
