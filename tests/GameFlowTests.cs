@@ -82,6 +82,9 @@ public class GameFlowTests
         Game.Do("click Tutorial StarteTut");
         Assert.False(tutorial.tutImg.activeSelf);
         Assert.Equal(0, tutorial.tafelNr);
+        tutorial.gameObject.SetActive(false);
+        Game.Do("click GameDesign TimTutorial_starten");
+        Assert.True(tutorial.gameObject.activeSelf);
 
         var loading = Game.Get<BigGameManager>("Laden");
         Engine.Run(3.8f);

@@ -91,7 +91,7 @@ public class GameDes : MonoBehaviour
     }
     public void TimTutorial_starten()
     {
-        GameObject.Find("Tutorial").SetActive(true);
+        FindObjectOfType<Tutorial>(true).gameObject.SetActive(true);
     }
     public void RemixTrack()
     {

@@ -2,6 +2,7 @@
 // only the members that the scripts and the starts call.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -17,6 +18,8 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
             Engine.Clone(original, position, rotation);
         public static void Destroy(Object obj, float t = 0f) => Engine.Destroy(obj, t);
+        public static T FindObjectOfType<T>(bool includeInactive) where T : Object =>
+            Engine.world.Where(g => includeInactive || g.activeInHierarchy).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c);
         public static void DontDestroyOnLoad(Object target) =>
             Root(target is Component c ? c.gameObject : (GameObject)target).kept = true;
 
