@@ -17,26 +17,26 @@ public class Bonus : MonoBehaviour
         switch (Zufall)
         {
             case 1:
-                float posX = (this.gameObject.transform.parent.transform.gameObject.transform.position.y / 5);
-                if (posX >= 1)
+                float ebene = transform.parent.position.y / 5;
+                if (ebene >= 1)
                 {
                     mySpriteRend.sprite = bonusSpr[1];
                     bonusTyp = 1;
                 }
-                if (posX >= 10)
+                if (ebene >= 10)
                 {
                     mySpriteRend.sprite = bonusSpr[2];
                     bonusTyp = 2;
                 }
-                if (posX >= 20)
+                if (ebene >= 20)
                 {
                     mySpriteRend.sprite = bonusSpr[3];
                     bonusTyp = 3;
                 }
                 break;
             case 2:
-                float posX2 = (this.gameObject.transform.parent.transform.gameObject.transform.position.y / 5);
-                if (posX2 >= 10)
+                float ebene2 = transform.parent.position.y / 5;
+                if (ebene2 >= 10)
                 {
                     mySpriteRend.sprite = bonusSpr[0];
                     bonusTyp = 0;
@@ -49,18 +49,18 @@ public class Bonus : MonoBehaviour
                 boDy.GetComponent<SpriteRenderer>().sprite = regenBogenAst;
                 break;
             case 3:
-                float posX3 = (this.gameObject.transform.parent.transform.gameObject.transform.position.y / 5);
-                if (posX3 >= 1)
+                float ebene3 = transform.parent.position.y / 5;
+                if (ebene3 >= 1)
                 {
                     mySpriteRend.sprite = bonusSpr[1];
                     bonusTyp = 1;
                 }
-                if (posX3 >= 10)
+                if (ebene3 >= 10)
                 {
                     mySpriteRend.sprite = bonusSpr[2];
                     bonusTyp = 2;
                 }
-                if (posX3 >= 20)
+                if (ebene3 >= 20)
                 {
                     mySpriteRend.sprite = bonusSpr[3];
                     bonusTyp = 3;
