@@ -186,7 +186,7 @@ public class ToniSpringt : MonoBehaviour
         
         alteRichtung = richtung;
         richtung = 0;
-        rb.velocity = Vector2.up * sprungStaerke * 2; ;
+        rb.velocity = Vector2.up * sprungStaerke * 2;
         Invoke("AlteRichtungAnnehmen", 0.5f);
     }
     void AlteRichtungAnnehmen()
