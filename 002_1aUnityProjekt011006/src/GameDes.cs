@@ -57,7 +57,7 @@ public class GameDes : MonoBehaviour
 
     void Awake()
     {
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
         audioSystem = GetComponent<AudioSource>();
         
         

@@ -42,7 +42,7 @@ public class Punkte : MonoBehaviour
         transform.Translate(Vector2.down * Time.deltaTime * GameManager2.gameSpeed, Space.World);
         if (transform.position.y <= -6)
         {
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
         
     }
@@ -64,7 +64,7 @@ public class Punkte : MonoBehaviour
                     break;
             }
 
-            Destroy(transform.gameObject);
+            Destroy(gameObject);
         }
     }
 }

@@ -270,7 +270,7 @@ public class ToniTones : MonoBehaviour
 		if (Input.GetKeyDown(KeyCode.R) )
 		{
 			walkLeft = !walkLeft;
-			gameObject.transform.GetChild(0).gameObject.transform.Rotate(-180, 0, -180);
+			transform.GetChild(0).Rotate(-180, 0, -180);
 
 
 		}
@@ -292,7 +292,7 @@ public class ToniTones : MonoBehaviour
 		if (this.transform.position.x >= 8f && walkLeft == false)
 		{
 			this.transform.position = new Vector2(7.99f, this.transform.position.y);
-			gameObject.transform.GetChild(0).gameObject.transform.Rotate(-180, 0, -180);
+			transform.GetChild(0).Rotate(-180, 0, -180);
 			walkLeft = true;
 		}
 
@@ -300,7 +300,7 @@ public class ToniTones : MonoBehaviour
 		if (this.transform.position.x <= -8f && walkLeft == true)
 		{
 			this.transform.position = new Vector2(-7.99f, this.transform.position.y);
-			gameObject.transform.GetChild(0).gameObject.transform.Rotate(-180, 0, -180);
+			transform.GetChild(0).Rotate(-180, 0, -180);
 			walkLeft = false;
 		}
 
