@@ -34,9 +34,9 @@ public class MgmtLvl3 : MonoBehaviour
 
     void RingeSpawnen()
     {
-        neuerCoin = Instantiate(ringPrefab);
-        posXRND = Random.Range(-6.5f, 6.5f);
-        neuerCoin.transform.position = new Vector2(posXRND, -10f);
+        neuerRing = Instantiate(ringPrefab);
+        posXRNDRing = Random.Range(-6.5f, 6.5f);
+        neuerRing.transform.position = new Vector2(posXRNDRing, -10f);
     }
 
     void MuenzenSpawnen()
