@@ -96,17 +96,17 @@ public class ToniTones : MonoBehaviour
 	{
 		for (int p = 0; p < 30; p++)
 		{
-			GameObject NeuerBaum = Instantiate(himmelLoop);
+			GameObject NeuerHimmel = Instantiate(himmelLoop);
 
 			himmelLoopY += 15.32f;
 
-			NeuerBaum.transform.position = new Vector2(1.116f, himmelLoopY);
-			NeuerBaum.transform.SetParent(baumCon.transform);
-			NeuerBaum = Instantiate(himmelLoop);
+			NeuerHimmel.transform.position = new Vector2(1.116f, himmelLoopY);
+			NeuerHimmel.transform.SetParent(baumCon.transform);
+			NeuerHimmel = Instantiate(himmelLoop);
 			himmelLoopY += 15.32f;
 
-			NeuerBaum.transform.position = new Vector2(1.116f, himmelLoopY);
-			NeuerBaum.transform.SetParent(baumCon.transform);
+			NeuerHimmel.transform.position = new Vector2(1.116f, himmelLoopY);
+			NeuerHimmel.transform.SetParent(baumCon.transform);
 
 			GameObject AstLinks = Instantiate(endlosBaumlinks);
 			GameObject AstRechts = Instantiate(endlosBaumrechts);
