@@ -22,25 +22,25 @@ public class SceneManager : MonoBehaviour
         StartCoroutine(Fire(laser_2, muzzle_1, 0.11f, -3.7f));
     }
 
-    public IEnumerator Fire(GameObject o, GameObject muzzle_o, float pos_x, float pos_y)
+    public IEnumerator Fire(GameObject ammo_o, GameObject muzzle_o, float pos_x, float pos_y)
     { 
-        var aux_1 = 0f;
+        var speed_up = 0f;
 
         yield return new WaitForSeconds(0.5f);
 
         while (true)
         {
-            var aux_x = Random.Range(-0.8f, 0.8f);
-            var aux_y = Random.Range(-0.4f, 0.4f);
+            var offset_x = Random.Range(-0.8f, 0.8f);
+            var offset_y = Random.Range(-0.4f, 0.4f);
 
-            Instantiate(o, new Vector3(pos_x + aux_x, pos_y + aux_y, 0), Quaternion.identity);
-            Instantiate(muzzle_o, new Vector3(pos_x + aux_x, pos_y + aux_y, 0), Quaternion.identity);
+            Instantiate(ammo_o, new Vector3(pos_x + offset_x, pos_y + offset_y, 0), Quaternion.identity);
+            Instantiate(muzzle_o, new Vector3(pos_x + offset_x, pos_y + offset_y, 0), Quaternion.identity);
 
-            yield return new WaitForSeconds(0.5f - aux_1);
+            yield return new WaitForSeconds(0.5f - speed_up);
 
-            aux_1 += Random.Range(0.05f, 0.1f);
-            if (aux_1 >= 0.45f)
-                aux_1 = 0;
+            speed_up += Random.Range(0.05f, 0.1f);
+            if (speed_up >= 0.45f)
+                speed_up = 0;
         }
 
     }
