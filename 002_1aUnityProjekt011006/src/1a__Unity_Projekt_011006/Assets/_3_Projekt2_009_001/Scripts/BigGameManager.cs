@@ -24,8 +24,8 @@ public class BigGameManager : MonoBehaviour
         {
             filling += 0.25f * Time.deltaTime;
             fillamountIMg.fillAmount = filling;
-            int rtx = Random.Range(1, 100);
-            if (rtx == 1)
+            int Zufall = Random.Range(1, 100);
+            if (Zufall == 1)
             {
                 int strln = ladenTexte.Length - 1;
                 int wrdTxt = Random.Range(0, strln);
