@@ -50,7 +50,7 @@ public class GameDes : MonoBehaviour
     public AudioClip remixTrack;
     public AudioClip aPPlaus;
 
-    Scene currenctScene;
+    Scene currentScene;
     public bool gameIsRunning;
     public static int punkteImGame;
 
@@ -250,9 +250,9 @@ public class GameDes : MonoBehaviour
     void Update()
     {
 
-         currenctScene = SceneManager.GetActiveScene();
+         currentScene = SceneManager.GetActiveScene();
 
-        if (currenctScene.name == "02 StartScreen")
+        if (currentScene.name == "02 StartScreen")
         {
             Debug.Log("lade vor");
             Lvl1Laden = true;
@@ -314,8 +314,8 @@ public class GameDes : MonoBehaviour
             }
         }
 
-        currenctScene = SceneManager.GetActiveScene();
-        if (currenctScene.name == "05 Album Tour")
+        currentScene = SceneManager.GetActiveScene();
+        if (currentScene.name == "05 Album Tour")
         {
             audioSystem.Stop();
         }
@@ -323,8 +323,8 @@ public class GameDes : MonoBehaviour
         //Remix Track
         if (remixOn == true)
             {
-            currenctScene = SceneManager.GetActiveScene();
-            if(currenctScene.name == "04 Lvl2 Mofa"&& einmaligRmx == false)
+            currentScene = SceneManager.GetActiveScene();
+            if(currentScene.name == "04 Lvl2 Mofa"&& einmaligRmx == false)
             {
                 audioSystem.clip = remixTrack;
                 audioSystem.Play();
